@@ -70,11 +70,13 @@ public class AdController : MonoBehaviour {
         if (!this.isAd) return;
         if (this.iconLeft != null) {
             this.iconLeft.Call("hide");
+            this.iconLeft.Dispose();
             // Clearing the reference lets a later showIcon create a fresh icon.
             this.iconLeft = null;
         }
         if (this.iconRight != null) {
             this.iconRight.Call("hide");
+            this.iconRight.Dispose();
             this.iconRight = null;
         }
     }
@@ -92,6 +94,7 @@ public class AdController : MonoBehaviour {
         if (!this.isAd) return;
         if (this.bunnerView == null) return;
         this.bunnerView.Call("hide");
+        this.bunnerView.Dispose();
         this.bunnerView = null;
     }
 }

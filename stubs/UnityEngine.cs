@@ -1,7 +1,8 @@
 // Stand-in for Unity, its Android bridge, the device and the Android ad plugin
 // com.lannetor.unityplugin.AdstirPlugin, none of which runs here. The host's part (a test,
 // the example) sets the screen, the debug-build flag and the dpi; each plugin call that shows
-// or hides an ad prints a line, and AndroidJavaObject.shown lists the ads on show.
+// or hides an ad prints a line, AndroidJavaObject.shown lists the ads on show and
+// AndroidJavaObject.live counts the objects not yet disposed.
 using System;
 using System.Collections.Generic;
 
@@ -21,9 +22,11 @@ namespace UnityEngine {
     public class AndroidJavaObject : IDisposable {
         public static int dpi;
         public static List<string> shown = new List<string>();
+        public static int live;
         private string ad;
 
         public AndroidJavaObject(string className) {
+            live++;
         }
 
         public T Call<T>(string method) {
@@ -43,6 +46,7 @@ namespace UnityEngine {
         }
 
         public void Dispose() {
+            live--;
         }
     }
 }

@@ -17,6 +17,7 @@ public class AdControllerTests {
         AndroidJavaObject.dpi = 480;
         UnityEngine.Debug.isDebugBuild = debug;
         AndroidJavaObject.shown.Clear();
+        AndroidJavaObject.live = 0;
         typeof(AdController).GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Instance)
             .Invoke(new AdController(), null);
     }
@@ -38,6 +39,7 @@ public class AdControllerTests {
         AdController.instance.showAd();
         AdController.instance.hideAd();
         Assert.Empty(AndroidJavaObject.shown);
+        Assert.Equal(0, AndroidJavaObject.live);
         AdController.instance.showAd();
         Assert.Equal(all, AndroidJavaObject.shown);
     }
@@ -48,6 +50,7 @@ public class AdControllerTests {
         AdController.instance.showAd();
         AdController.instance.OnDisable();
         Assert.Empty(AndroidJavaObject.shown);
+        Assert.Equal(0, AndroidJavaObject.live);
     }
 
     [Fact]
